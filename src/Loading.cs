@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Loads whatever scene name was stored under "sctl" as soon as it starts.
+/// </summary>
+public class Loading : MonoBehaviour
+{
+	public UnityEngine.Texture2D[] fundoTela;
+	public GUITexture guiTexture;
+	public string sceneToLoad = string.Empty;
+
+	private void Start()
+	{
+		Screen.sleepTimeout = -1;
+		sceneToLoad = PlayerPrefs.GetString("sctl");
+		Application.LoadLevel(sceneToLoad);
+	}
+
+	private void Update()
+	{
+	}
+}
