@@ -87,6 +87,7 @@ public class Menu_Game_IN : MonoBehaviour
 			cameraGame.SetActive(false);
 			// The loading scene reads "sctl", so it must be set before loading.
 			PlayerPrefs.SetString("sctl", "000_EgkNovoMenu");
+			Time.timeScale = 1f;
 			Application.LoadLevel("00_00_Loading");
 		}
 		if (GUILayout.Button("No", new GUILayoutOption[0]))

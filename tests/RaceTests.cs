@@ -49,6 +49,7 @@ public class RaceTests
 		True(menu.loadingCamera.activeSelf && menu.loadingText.activeSelf && !menu.cameraGame.activeSelf);
 		Matches("(?s)LoadLevel 00_00_Loading.*LoadLevel 000_EgkNovoMenu", output.ToString());
 		Equal(-1, Screen.sleepTimeout);
+		Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
