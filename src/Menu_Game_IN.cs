@@ -65,16 +65,16 @@ public class Menu_Game_IN : MonoBehaviour
 			GUI.skin = gSkin;
 			GUI.skin.button.fixedHeight = (float)Screen.height * 0.1f;
 			// Assigning the result back keeps the window where the player dragged it.
-			rctWindow1 = GUILayout.Window(0, rctWindow1, new GUI.WindowFunction(ExitRace), "Exit Race?", GUI.skin.GetStyle("window"), new GUILayoutOption[0]);
+			rctWindow1 = GUILayout.Window(0, rctWindow1, ExitRace, "Exit Race?", GUI.skin.GetStyle("window"));
 		}
 	}
 
 	private void ExitRace(int windowID)
 	{
-		GUILayout.BeginVertical(new GUILayoutOption[0]);
+		GUILayout.BeginVertical();
 		GUILayout.Space(40f);
-		GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-		if (GUILayout.Button("Yes", new GUILayoutOption[0]))
+		GUILayout.BeginHorizontal();
+		if (GUILayout.Button("Yes"))
 		{
 			// Clears zPos_0 through zPos_15, the saved race positions.
 			for (int i = 0; i < 16; i++)
@@ -90,7 +90,7 @@ public class Menu_Game_IN : MonoBehaviour
 			Time.timeScale = 1f;
 			Application.LoadLevel("00_00_Loading");
 		}
-		if (GUILayout.Button("No", new GUILayoutOption[0]))
+		if (GUILayout.Button("No"))
 		{
 			// Resuming must restore the clock set to zero while paused.
 			Time.timeScale = 1f;
@@ -98,7 +98,7 @@ public class Menu_Game_IN : MonoBehaviour
 		}
 		GUILayout.EndHorizontal();
 		GUILayout.Space(20f);
-		if (GUILayout.Button(" Restart Race? ", new GUILayoutOption[0]))
+		if (GUILayout.Button(" Restart Race? "))
 		{
 			// Restores the clock so the restarted race is not frozen at zero.
 			Time.timeScale = 1f;

@@ -51,7 +51,6 @@ namespace UnityEngine
 
 	public class Texture2D {}
 	public class GUITexture {}
-	public class GUILayoutOption {}
 	public enum KeyCode { Escape, O, L }
 
 	public static class Screen
@@ -133,23 +132,23 @@ namespace UnityEngine
 	{
 		public static string clicked;
 
-		public static Rect Window(int id, Rect clientRect, GUI.WindowFunction func, string text, GUIStyle style, GUILayoutOption[] options)
+		public static Rect Window(int id, Rect clientRect, GUI.WindowFunction func, string text, GUIStyle style)
 		{
 			Console.WriteLine(text + " " + clientRect);
 			func(id);
 			return clientRect;
 		}
 
-		public static bool Button(string text, GUILayoutOption[] options)
+		public static bool Button(string text)
 		{
 			Console.WriteLine("[" + text + "]");
 			return text.Trim() == clicked;
 		}
 
 		public static void Space(float pixels) {}
-		public static void BeginVertical(GUILayoutOption[] options) {}
+		public static void BeginVertical() {}
 		public static void EndVertical() {}
-		public static void BeginHorizontal(GUILayoutOption[] options) {}
+		public static void BeginHorizontal() {}
 		public static void EndHorizontal() {}
 	}
 }
