@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Loading : MonoBehaviour
 {
-	public UnityEngine.Texture2D[] fundoTela;
+	public Texture2D[] fundoTela;
 	public GUITexture guiTexture;
 	public string sceneToLoad = string.Empty;
 

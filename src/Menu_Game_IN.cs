@@ -20,7 +20,7 @@ public class Menu_Game_IN : MonoBehaviour
 	private void Awake()
 	{
 		// Centers a 320 by 201 window, e.g. at 800x600 its corner is (240, 195).
-		rctWindow1 = new Rect((float)(Screen.width / 2 - 160), (float)(Screen.height / 2 - 105), 320f, 201f);
+		rctWindow1 = new Rect(Screen.width / 2 - 160, Screen.height / 2 - 105, 320f, 201f);
 	}
 
 	private void Start()
@@ -63,7 +63,7 @@ public class Menu_Game_IN : MonoBehaviour
 		if (estado)
 		{
 			GUI.skin = gSkin;
-			GUI.skin.button.fixedHeight = (float)Screen.height * 0.1f;
+			GUI.skin.button.fixedHeight = Screen.height * 0.1f;
 			// Assigning the result back keeps the window where the player dragged it.
 			rctWindow1 = GUILayout.Window(0, rctWindow1, ExitRace, "Exit Race?", GUI.skin.GetStyle("window"));
 		}
