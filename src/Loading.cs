@@ -11,7 +11,7 @@ public class Loading : MonoBehaviour
 
 	private void Start()
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		sceneToLoad = PlayerPrefs.GetString("sctl");
 		Application.LoadLevel(sceneToLoad);
 	}

@@ -58,6 +58,11 @@ namespace UnityEngine
 		public static int width = 800, height = 600, sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Time
 	{
 		public static float timeScale = 1f;
